@@ -1,0 +1,275 @@
+#region using
+
+using System;
+using System.Collections.Generic;
+using I2.Loc;
+using UnityEngine;
+
+#endregion
+
+/// <summary>
+/// Lists the light or dark dragon skill groups as pooled items, with lock, mask and upgrade state,
+/// plus the player's dark and light point totals.
+/// </summary>
+public class SkillContainer : MonoBehaviour
+{
+
+    public enum SkillPowerType
+    {
+        Dark,
+        Light
+    }
+
+    public enum SkillType
+    {
+        None,
+        Attack,
+        Defense,
+        Gather,
+        Monster
+    }
+
+    #region Var
+
+    private const string IMAGE_PATH = "Texture/Dragon/";
+
+    public UILabel title;
+    public UITexture typeIcon;
+
+    public List<DragonSkillItem> skills;
+
+    public UITable table;
+    public DragonSkillItem SkillItemPrefab;
+
+    public UIScrollView scroll;
+
+    public SkillPowerType type;
+    [NonSerialized] 
+    public SkillType subType;
+
+    public UILabel darkValue;
+    public UILabel lightValue;
+
+    private bool init = false;
+
+    /// <summary>
+    /// Items come from the pool and are keyed by skill group id, so each group id must be unique
+    /// within one list.
+    /// </summary>
+    private int MaxCount = 8;
+    private GameObjectPool pool = new GameObjectPool();
+    /// <summary>
+    /// Items are created only on the first Refresh. Later refreshes reuse them through the items
+    /// map by group id.
+    /// </summary>
+    private bool firstTime = true;
+    private Dictionary<int, DragonSkillItem> items = new Dictionary<int, DragonSkillItem>(); 
+    #endregion
+
+    #region Handler
+
+    private void Start()
+    {
+    }
+    #endregion
+
+    /// <summary>
+    /// Returns every listed item to the pool and empties the id map. firstTime stays false, so a
+    /// later Refresh will not create items again and GetItem returns null.
+    /// </summary>
+    public void Clear()
+    {
+        for (int i = 0; i < skills.Count; i++)
+        {
+            DragonSkillItem item = skills[i];
+            item.Clear();
+            pool.Release(item.gameObject);
+        }
+        skills.Clear();
+
+        if (typeIcon != null)
+        {
+            BuilderFactory.Instance.Release(typeIcon);
+        }
+
+        items.Clear();
+    }
+
+    /// <summary>
+    /// The pool is initialized only once, lazily, because Refresh can run many times.
+    /// </summary>
+    private void Init()
+    {
+        if (!init)
+        {
+            init = true;
+            pool.Initialize(SkillItemPrefab.gameObject, gameObject);
+        }
+    }
+
+    public void Refresh()
+    {
+        // Init must run before GetItem, which adds children through the pool.
+        Init();
+
+        List<ConfigDragonSkillGroupInfo> skillData = GetSkillData();
+        for (int i = 0; i < skillData.Count; i++)
+        {
+            ConfigDragonSkillGroupInfo tmpData = skillData[i];
+
+            ConfigDragonSkillMainInfo skillMainData = null;
+
+            // Returns null if a group id was not present on the first Refresh, and the next line
+            // would then throw.
+            DragonSkillItem skillTmp = GetItem(tmpData.internalId);
+            // Clears the lock left from an earlier refresh before the state is worked out again.
+            skillTmp.ShowLock(false);
+            // Each Refresh appends to skills, so without a Clear in between the list holds
+            // duplicates and Clear returns the same item to the pool more than once.
+            skills.Add(skillTmp);
+            // A locked group shows its lowest level skill. If learn_method is 1, the lock icon is
+            // shown and the item is masked only while the dragon level is too low. Any other
+            // method always masks.
+            if (!ConfigManager.inst.DB_ConfigDragonSkillGroup.CheckDragonSkillGroupIsUnLock(tmpData.internalId))
+            {
+                skillMainData = ConfigManager.inst.DB_ConfigDragonSkillMain.GetCurrentMinLevSkillByGrounpId(tmpData.internalId);
+                skillTmp.SetData(skillMainData.internalId);
+
+                if (tmpData.learn_method == 1) //level method
+                {
+                    skillTmp.ShowLock(true);
+                    if (!ConfigManager.inst.DB_ConfigDragonSkillGroup.IsDragonLevelSatisfied(tmpData.internalId, 1))
+                    {
+                        skillTmp.MarkMask();
+                    }
+                }
+                else
+                {
+                    skillTmp.MarkMask();
+                }
+            }
+            else
+            {
+                // An unlocked group shows its highest learned level, falling back to the lowest
+                // when none is found.
+                skillMainData = ConfigManager.inst.DB_ConfigDragonSkillMain.GetCurrentMaxLevSkillByGrounpId(tmpData.internalId);
+
+                if (skillMainData == null)
+                {
+                    skillMainData = ConfigManager.inst.DB_ConfigDragonSkillMain.GetCurrentMinLevSkillByGrounpId(tmpData.internalId);
+                }
+                skillTmp.Reresh(skillMainData.internalId);
+
+                if(ConfigManager.inst.DB_ConfigDragonSkillMain.CheckCanUpgrade(skillMainData.internalId))
+                {
+                    skillTmp.DisplayUpgrade();
+                }
+            }
+        }
+
+        // Layout and scroll position are reset only after the items are first built, so later
+        // refreshes keep the user's scroll position.
+        if (firstTime)
+        {
+            table.repositionNow = true;
+            table.Reposition();
+            scroll.ResetPosition();
+            firstTime = false;
+        }
+
+        // The point labels and title are filled only when a type icon is assigned.
+        if (typeIcon != null)
+        {
+            if (darkValue != null)
+            {
+                // Point values are formatted with thousands separators, for example 12345 becomes
+                // "12,345" in the format that Utils.FormatThousands produces.
+                darkValue.text = Utils.FormatThousands(PlayerData.inst.dragonData.DarkPoint.ToString());
+            }
+
+            if (lightValue != null)
+            {
+                lightValue.text = Utils.FormatThousands(PlayerData.inst.dragonData.LightPoint.ToString());
+            }
+
+            if (type == SkillPowerType.Light)
+            {
+                BuilderFactory.Instance.HandyBuild(typeIcon, IMAGE_PATH + "icon_dragon_power_light",null);
+                title.text = ScriptLocalization.Get("dragon_skill_light_title", true);
+            }
+            else
+            {
+                BuilderFactory.Instance.HandyBuild(typeIcon, IMAGE_PATH + "icon_dragon_power_dark",null);
+                title.text = ScriptLocalization.Get("dragon_skill_dark_title", true);
+            }
+        }
+    }
+
+    private DragonSkillItem GetItem(int groupId)
+    {
+        // On the first pass, every call creates a new child. A group id already in the map makes
+        // Dictionary.Add throw.
+        if (firstTime)
+        {
+            GameObject go = pool.AddChild(table.gameObject);
+            NGUITools.SetActive(go, true);
+            var sc = go.GetComponent<DragonSkillItem>();
+            var dragCmp = go.GetComponent<UIDragScrollView>();
+            if (dragCmp != null)
+            {
+                dragCmp.scrollView = scroll;
+            }
+            items.Add(groupId, sc);
+            return sc;
+        }
+        else
+        {
+            if (items.ContainsKey(groupId))
+            {
+                return items[groupId];
+            }
+        }
+
+        return null;
+    }
+
+    private string GetSkillTypeName()
+    {
+        var tmp = string.Empty;
+        switch (subType)
+        {
+            case SkillType.Attack:
+                tmp = "attack";
+                break;
+            case SkillType.Defense:
+                tmp = "defend";
+                break;
+            case SkillType.Gather:
+                tmp = "gather";
+                break;
+            case SkillType.Monster:
+                tmp = "attack_monster";
+                break;
+        }
+        return tmp;
+    }
+
+    private int CompareDragon(DragonInfo a, DragonInfo b)
+    {
+        return a.level.CompareTo(b.level);
+    }
+
+    protected List<ConfigDragonSkillGroupInfo> GetSkillData()
+    {
+        List<ConfigDragonSkillGroupInfo> result = null;
+        if (type == SkillPowerType.Light)
+        {
+            result = ConfigManager.inst.DB_ConfigDragonSkillGroup.GetLightDragonSkillGroupInfo();
+        }
+        else
+        {
+            result =  ConfigManager.inst.DB_ConfigDragonSkillGroup.GetDarkDragonSkillGroupInfo();
+        }
+        return result;
+    }
+}
