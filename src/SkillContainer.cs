@@ -59,8 +59,8 @@ public class SkillContainer : MonoBehaviour
     private int MaxCount = 8;
     private GameObjectPool pool = new GameObjectPool();
     /// <summary>
-    /// Items are created only on the first Refresh. Later refreshes reuse them through the items
-    /// map by group id.
+    /// Items are created only on the first Refresh after start or Clear. Later refreshes reuse them
+    /// through the items map by group id.
     /// </summary>
     private bool firstTime = true;
     private Dictionary<int, DragonSkillItem> items = new Dictionary<int, DragonSkillItem>(); 
@@ -74,8 +74,8 @@ public class SkillContainer : MonoBehaviour
     #endregion
 
     /// <summary>
-    /// Returns every listed item to the pool and empties the id map. firstTime stays false, so a
-    /// later Refresh will not create items again and GetItem returns null.
+    /// Returns every listed item to the pool and empties the id map, so the next Refresh builds the
+    /// list again from the pool.
     /// </summary>
     public void Clear()
     {
@@ -93,6 +93,7 @@ public class SkillContainer : MonoBehaviour
         }
 
         items.Clear();
+        firstTime = true;
     }
 
     /// <summary>
@@ -124,9 +125,11 @@ public class SkillContainer : MonoBehaviour
             DragonSkillItem skillTmp = GetItem(tmpData.internalId);
             // Clears the lock left from an earlier refresh before the state is worked out again.
             skillTmp.ShowLock(false);
-            // Each Refresh appends to skills, so without a Clear in between the list holds
-            // duplicates and Clear returns the same item to the pool more than once.
-            skills.Add(skillTmp);
+            // Each item is listed once, so Clear returns it to the pool once.
+            if (!skills.Contains(skillTmp))
+            {
+                skills.Add(skillTmp);
+            }
             // A locked group shows its lowest level skill. If learn_method is 1, the lock icon is
             // shown and the item is masked only while the dragon level is too low. Any other
             // method always masks.

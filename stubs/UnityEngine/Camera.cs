@@ -1,0 +1,6 @@
+// Stand-in for Unity's Camera: it renders nothing.
+namespace UnityEngine;
+
+public class Camera : Component
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for Unity's MonoBehaviour.
+namespace UnityEngine;
+
+public class MonoBehaviour : Component
+{
+}

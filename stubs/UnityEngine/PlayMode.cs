@@ -1,0 +1,8 @@
+// Stand-in for Unity's PlayMode.
+namespace UnityEngine;
+
+public enum PlayMode
+{
+    StopSameLayer,
+    StopAll
+}
