@@ -53,8 +53,8 @@ public class AudioPlayer : MonoBehaviour
 	public void Stop(AudioSource source)
 	{
 		// Only sources this player created are stopped and destroyed. Unknown or already removed
-		// sources are ignored.
-		if(_audioSourceCache.Remove(source))
+		// sources are ignored. A destroyed source is only taken off the list.
+		if(_audioSourceCache.Remove(source) && source)
 		{
 			source.Stop();
 			Destroy(source);
