@@ -41,7 +41,7 @@ public class ConfigDragonSkillGroup
     /// </summary>
     public bool CheckDragonSkillGroupIsUnLock(int groupId)
     {
-        return ConfigManager.inst.DB_ConfigDragonSkillMain.GetCurrentMaxLevSkillByGrounpId(groupId) != null;
+        return ConfigManager.inst.DB_ConfigDragonSkillMain.GetCurrentMaxLevSkillByGroupId(groupId) != null;
     }
 
     /// <summary>

@@ -37,7 +37,7 @@ public class ConfigDragonSkillMain
     /// <summary>
     /// The group's lowest level.
     /// </summary>
-    public ConfigDragonSkillMainInfo GetCurrentMinLevSkillByGrounpId(int groupId)
+    public ConfigDragonSkillMainInfo GetCurrentMinLevSkillByGroupId(int groupId)
     {
         return _skills.Where(skill => skill.group_id == groupId).MinBy(skill => skill.level);
     }
@@ -45,7 +45,7 @@ public class ConfigDragonSkillMain
     /// <summary>
     /// The group's highest level that the dragon has learned, null when it has learned none.
     /// </summary>
-    public ConfigDragonSkillMainInfo GetCurrentMaxLevSkillByGrounpId(int groupId)
+    public ConfigDragonSkillMainInfo GetCurrentMaxLevSkillByGroupId(int groupId)
     {
         return PlayerData.inst.dragonData.skills.Select(GetDragonSkillMainInfo).Where(skill => skill.group_id == groupId).MaxBy(skill => skill.level);
     }

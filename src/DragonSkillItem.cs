@@ -24,7 +24,7 @@ public class DragonSkillItem : MonoBehaviour
         upgradeMark.SetActive(false);
     }
 
-    public void Reresh(int skillId)
+    public void Refresh(int skillId)
     {
         SetData(skillId);
     }

@@ -135,7 +135,7 @@ public class SkillContainer : MonoBehaviour
             // method always masks.
             if (!ConfigManager.inst.DB_ConfigDragonSkillGroup.CheckDragonSkillGroupIsUnLock(tmpData.internalId))
             {
-                skillMainData = ConfigManager.inst.DB_ConfigDragonSkillMain.GetCurrentMinLevSkillByGrounpId(tmpData.internalId);
+                skillMainData = ConfigManager.inst.DB_ConfigDragonSkillMain.GetCurrentMinLevSkillByGroupId(tmpData.internalId);
                 skillTmp.SetData(skillMainData.internalId);
 
                 if (tmpData.learn_method == 1) //level method
@@ -155,13 +155,13 @@ public class SkillContainer : MonoBehaviour
             {
                 // An unlocked group shows its highest learned level, falling back to the lowest
                 // when none is found.
-                skillMainData = ConfigManager.inst.DB_ConfigDragonSkillMain.GetCurrentMaxLevSkillByGrounpId(tmpData.internalId);
+                skillMainData = ConfigManager.inst.DB_ConfigDragonSkillMain.GetCurrentMaxLevSkillByGroupId(tmpData.internalId);
 
                 if (skillMainData == null)
                 {
-                    skillMainData = ConfigManager.inst.DB_ConfigDragonSkillMain.GetCurrentMinLevSkillByGrounpId(tmpData.internalId);
+                    skillMainData = ConfigManager.inst.DB_ConfigDragonSkillMain.GetCurrentMinLevSkillByGroupId(tmpData.internalId);
                 }
-                skillTmp.Reresh(skillMainData.internalId);
+                skillTmp.Refresh(skillMainData.internalId);
 
                 if(ConfigManager.inst.DB_ConfigDragonSkillMain.CheckCanUpgrade(skillMainData.internalId))
                 {
