@@ -57,7 +57,7 @@ public class RoundPlayerAction
 
         // The last child always succeeds, so the root selector never fails.
         BTNodeAction normalAttack = new BTNodeAction(ActionHandler, null);
-        normalAttack.NodeName = "NomalAttack";
+        normalAttack.NodeName = "NormalAttack";
         root.AddNode(normalAttack);
 
         _root = root;
@@ -77,11 +77,11 @@ public class RoundPlayerAction
     {
         int skillId = (int)param;
 
-        var tmp = ConfigManager.inst.DB_DragonKnightTalent.GetDragonKnightTalentInfo(skillId);
+        var talentInfo = ConfigManager.inst.DB_DragonKnightTalent.GetDragonKnightTalentInfo(skillId);
 
         // A skill that is not single-target needs more than one target, as reported by
         // BattleManager.TargetIsMultiple.
-        if (!tmp.IsSingleAttack())
+        if (!talentInfo.IsSingleAttack())
         {
             return BattleManager.Instance.TargetIsMultiple(_owner);
         }
@@ -93,9 +93,9 @@ public class RoundPlayerAction
     {
         int skillId = (int)param;
 
-        var tmp = ConfigManager.inst.DB_DragonKnightTalent.GetDragonKnightTalentInfo(skillId);
+        var talentInfo = ConfigManager.inst.DB_DragonKnightTalent.GetDragonKnightTalentInfo(skillId);
 
-        if (tmp.AutoTriggerCheck())
+        if (talentInfo.AutoTriggerCheck())
         {
             // Auto-trigger skills need HP at or below half of maximum, truncated. For example,
             // with a maximum of 101 the threshold is 50.

@@ -116,56 +116,56 @@ public class SkillContainer : MonoBehaviour
         List<ConfigDragonSkillGroupInfo> skillData = GetSkillData();
         for (int i = 0; i < skillData.Count; i++)
         {
-            ConfigDragonSkillGroupInfo tmpData = skillData[i];
+            ConfigDragonSkillGroupInfo groupInfo = skillData[i];
 
             ConfigDragonSkillMainInfo skillMainData = null;
 
             // Returns null if a group id was not present on the first Refresh, and the next line
             // would then throw.
-            DragonSkillItem skillTmp = GetItem(tmpData.internalId);
+            DragonSkillItem skillItem = GetItem(groupInfo.internalId);
             // Clears the lock left from an earlier refresh before the state is worked out again.
-            skillTmp.ShowLock(false);
+            skillItem.ShowLock(false);
             // Each item is listed once, so Clear returns it to the pool once.
-            if (!skills.Contains(skillTmp))
+            if (!skills.Contains(skillItem))
             {
-                skills.Add(skillTmp);
+                skills.Add(skillItem);
             }
             // A locked group shows its lowest level skill. If learn_method is 1, the lock icon is
             // shown and the item is masked only while the dragon level is too low. Any other
             // method always masks.
-            if (!ConfigManager.inst.DB_ConfigDragonSkillGroup.CheckDragonSkillGroupIsUnLock(tmpData.internalId))
+            if (!ConfigManager.inst.DB_ConfigDragonSkillGroup.CheckDragonSkillGroupIsUnLock(groupInfo.internalId))
             {
-                skillMainData = ConfigManager.inst.DB_ConfigDragonSkillMain.GetCurrentMinLevSkillByGroupId(tmpData.internalId);
-                skillTmp.SetData(skillMainData.internalId);
+                skillMainData = ConfigManager.inst.DB_ConfigDragonSkillMain.GetCurrentMinLevSkillByGroupId(groupInfo.internalId);
+                skillItem.SetData(skillMainData.internalId);
 
-                if (tmpData.learn_method == 1) //level method
+                if (groupInfo.learn_method == 1) //level method
                 {
-                    skillTmp.ShowLock(true);
-                    if (!ConfigManager.inst.DB_ConfigDragonSkillGroup.IsDragonLevelSatisfied(tmpData.internalId, 1))
+                    skillItem.ShowLock(true);
+                    if (!ConfigManager.inst.DB_ConfigDragonSkillGroup.IsDragonLevelSatisfied(groupInfo.internalId, 1))
                     {
-                        skillTmp.MarkMask();
+                        skillItem.MarkMask();
                     }
                 }
                 else
                 {
-                    skillTmp.MarkMask();
+                    skillItem.MarkMask();
                 }
             }
             else
             {
                 // An unlocked group shows its highest learned level, falling back to the lowest
                 // when none is found.
-                skillMainData = ConfigManager.inst.DB_ConfigDragonSkillMain.GetCurrentMaxLevSkillByGroupId(tmpData.internalId);
+                skillMainData = ConfigManager.inst.DB_ConfigDragonSkillMain.GetCurrentMaxLevSkillByGroupId(groupInfo.internalId);
 
                 if (skillMainData == null)
                 {
-                    skillMainData = ConfigManager.inst.DB_ConfigDragonSkillMain.GetCurrentMinLevSkillByGroupId(tmpData.internalId);
+                    skillMainData = ConfigManager.inst.DB_ConfigDragonSkillMain.GetCurrentMinLevSkillByGroupId(groupInfo.internalId);
                 }
-                skillTmp.Refresh(skillMainData.internalId);
+                skillItem.Refresh(skillMainData.internalId);
 
                 if(ConfigManager.inst.DB_ConfigDragonSkillMain.CheckCanUpgrade(skillMainData.internalId))
                 {
-                    skillTmp.DisplayUpgrade();
+                    skillItem.DisplayUpgrade();
                 }
             }
         }
@@ -216,14 +216,14 @@ public class SkillContainer : MonoBehaviour
         {
             GameObject go = pool.AddChild(table.gameObject);
             NGUITools.SetActive(go, true);
-            var sc = go.GetComponent<DragonSkillItem>();
+            var item = go.GetComponent<DragonSkillItem>();
             var dragCmp = go.GetComponent<UIDragScrollView>();
             if (dragCmp != null)
             {
                 dragCmp.scrollView = scroll;
             }
-            items.Add(groupId, sc);
-            return sc;
+            items.Add(groupId, item);
+            return item;
         }
         else
         {
@@ -238,23 +238,23 @@ public class SkillContainer : MonoBehaviour
 
     private string GetSkillTypeName()
     {
-        var tmp = string.Empty;
+        var typeName = string.Empty;
         switch (subType)
         {
             case SkillType.Attack:
-                tmp = "attack";
+                typeName = "attack";
                 break;
             case SkillType.Defense:
-                tmp = "defend";
+                typeName = "defend";
                 break;
             case SkillType.Gather:
-                tmp = "gather";
+                typeName = "gather";
                 break;
             case SkillType.Monster:
-                tmp = "attack_monster";
+                typeName = "attack_monster";
                 break;
         }
-        return tmp;
+        return typeName;
     }
 
     private int CompareDragon(DragonInfo a, DragonInfo b)
