@@ -9,13 +9,13 @@ public static class Program
 {
     public static void Main()
     {
-        WriteLine("== 1 Animation end event");
+        WriteLine("== Animation end event");
         var receiver = new GameObject().AddComponent<AnimationEventReceiver>();
         receiver.gameObject.SendMessage("OnAnimationEnd");
         receiver.onAnimationEnd = () => WriteLine("only the message sent with a handler set ran it");
         receiver.gameObject.SendMessage("OnAnimationEnd");
 
-        WriteLine("== 2 Animation effect");
+        WriteLine("== Animation effect");
         AnimationVFX vfx = BuildEffect();
         var animation = vfx.transform.GetChild(0).GetComponent<Animation>();
         vfx.Stop();
@@ -24,7 +24,7 @@ public static class Program
         vfx.Stop();
         WriteLine("Stop: shown or playing {0}", vfx.gameObject.activeSelf || animation.isPlaying);
 
-        WriteLine("== 3 Sound effects");
+        WriteLine("== Sound effects");
         var player = new GameObject().AddComponent<AudioPlayer>();
         AudioSource once = player.Play("Sound/click", false);
         AudioSource looping = player.Play("Sound/click", true);
@@ -40,7 +40,7 @@ public static class Program
         player.StopAll();
         WriteLine("Stop, StopAll: any source kept {0}", looping || again);
 
-        WriteLine("== 4 Behaviour tree");
+        WriteLine("== Behaviour tree");
         var root = new BTNodeSelector();
         var sequence = new BTNodeSequence();
         sequence.AddNode(new BTNodeCondition(o => false, null));
@@ -51,7 +51,7 @@ public static class Program
         root.Reset();
         WriteLine("Reset: {0}", sequence.Status);
 
-        WriteLine("== 5 Round battle skill choice (103 auto-trigger, 102 multi-target, 101 single)");
+        WriteLine("== Round battle skill choice (103 auto-trigger, 102 multi-target, 101 single)");
         var knight = new RoundPlayer { Health = 101, HealthMax = 101, MP = 60 };
         var enemy = new RoundPlayer { Health = 100, Side = 1 };
         BattleManager.Instance.players.AddRange(new[] { knight, enemy, new RoundPlayer { Health = 100, Side = 1 } });
@@ -65,7 +65,7 @@ public static class Program
             WriteLine("round {0}, {1} enemies, HP {2}: cast {3}, MP {4}, cooldowns {5} {6} {7}", round, round < 5 ? 2 : 1, knight.Health, skill, knight.MP, knight.GetCd(101), knight.GetCd(102), knight.GetCd(103));
         }
 
-        WriteLine("== 6 Dragon view test");
+        WriteLine("== Dragon view test");
         var viewTest = new GameObject().AddComponent<DragonViewTest>().transform;
         foreach (string message in new[] { "CreateDragon", "CreateDragon", "ReleaseDragon" })
         {
@@ -73,7 +73,7 @@ public static class Program
             WriteLine("{0}: {1} child {2}", message, viewTest.childCount, viewTest.childCount > 0 ? viewTest.GetChild(0).gameObject.name : "");
         }
 
-        WriteLine("== 7 Render-texture fallback");
+        WriteLine("== Render-texture fallback");
         foreach (bool supported in new[] { true, false })
         {
             SystemInfo.supportsRenderTextures = supported;
@@ -82,7 +82,7 @@ public static class Program
             WriteLine("render textures {0}: layer {1}, camera on {2}, canvas on {3}", supported, rts.objectRoot.layer, rts.renderCamera.gameObject.activeSelf, rts.canvas.activeSelf);
         }
 
-        WriteLine("== 8 Dragon skill list: Refresh light, dark, light again, then Clear and Refresh");
+        WriteLine("== Dragon skill list: Refresh light, dark, light again, then Clear and Refresh");
         DragonInfo dragon = PlayerData.inst.dragonData;
         dragon.level = 5;
         dragon.LightPoint = 12345;
